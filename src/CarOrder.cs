@@ -480,7 +480,7 @@ namespace AgvServer
                 data.Add(Convert.ToByte(hex.Substring(i * 2, 2), 16));
             }
             CC.SendBinData(agv, data.ToArray());
-            Log.WriteLog_Lock("Log\\TX\\" + agv.ClientIP + ".log", "发送Bootload");
+            Log.WriteLog_Lock("Log/TX/" + agv.ClientIP + ".log", "发送Bootload");
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace AgvServer
             // and command bytes, then two trailing bytes.
             byte[] data = new byte[] { 0xFC, 0x00, 0x08, 0x01, 0x03, 0x05, 0x0A, 0x22 };
             CC.SendBinData(agv, data.ToArray());
-            Log.WriteLog_Lock("Log\\TX\\" + agv.ClientIP + ".log", "发送Bin");
+            Log.WriteLog_Lock("Log/TX/" + agv.ClientIP + ".log", "发送Bin");
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace AgvServer
             data.Add(Convert.ToByte(crc >> 8 & 0xFF));
             data.Add(Convert.ToByte(crc & 0xFF));
             CC.SendBinData(agv, data.ToArray());
-            Log.WriteLog_Lock("Log\\TX\\" + agv.ClientIP + ".log", "发送包头");
+            Log.WriteLog_Lock("Log/TX/" + agv.ClientIP + ".log", "发送包头");
         }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace AgvServer
             data.Add(Convert.ToByte(crc & 0xFF));
             CC.SendBinData(agv, data.ToArray());
             Console.WriteLine("发送第" + agv.IndexBinNum.ToString() + "帧");
-            Log.WriteLog_Lock("Log\\TX\\" + agv.ClientIP + ".log", "发送第" + agv.IndexBinNum.ToString() + "帧");
+            Log.WriteLog_Lock("Log/TX/" + agv.ClientIP + ".log", "发送第" + agv.IndexBinNum.ToString() + "帧");
         }
 
     }

@@ -28,6 +28,11 @@ namespace AgvServer {
                     return null;
                 }
                 arrJsonText = JArray.Parse(File.ReadAllText(fileinfo.FullName));
+                foreach (JToken item in arrJsonText) {
+                    if (item["Form"].ToString() == frmName && item[lang] != null) {
+                        hashText[item["Name"].ToString()] = item[lang].ToString();
+                    }
+                }
 
                 return hashText;
             } catch {

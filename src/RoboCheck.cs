@@ -8,6 +8,116 @@ namespace AgvServer
 {
     public partial class RoboCheck : Form
     {
+        byte[] led1_RGB = new byte[3];
+        byte[] led2_RGB = new byte[3];
+        byte[] led3_RGB = new byte[3];
+        byte[] led4_RGB = new byte[3];
+        int MyRefresh = 0;   //0 发送测试模式与灯光颜色
+
+        int Motor_Left_Target = 0, Motor_Right_Target = 0, Motor_Lift_Target = 0, Motor_Spin_Target = 0;
+        int Motor_Left_Current = 0, Motor_Right_Current = 0, Motor_Lift_Current = 0, Motor_Spin_Current = 0;
+        int MotorSpeed = 100;
+
+        //遥控
+        bool remote = false;
+        bool button_W = false, button_A = false, button_S = false, button_D = false;
+        double MaxLineSpeed = 0.5;
+        double MaxAngleSpeed = 0.5;
+
+        byte[] DoListState = new byte[16];
+        bool ThreadState = false;
+
+        public RoboCheck()
+        {
+            InitializeComponent();
+            pictureBox_Do1.Click += DoClick;
+            pictureBox_Do2.Click += DoClick;
+            pictureBox_Do3.Click += DoClick;
+            pictureBox_Do4.Click += DoClick;
+            pictureBox_Do5.Click += DoClick;
+            pictureBox_Do6.Click += DoClick;
+            pictureBox_Do7.Click += DoClick;
+            pictureBox_Do8.Click += DoClick;
+            pictureBox_Do9.Click += DoClick;
+            pictureBox_Do10.Click += DoClick;
+            pictureBox_Do11.Click += DoClick;
+            pictureBox_Do12.Click += DoClick;
+            pictureBox_Do13.Click += DoClick;
+            pictureBox_Do14.Click += DoClick;
+            pictureBox_Do15.Click += DoClick;
+            pictureBox_Do16.Click += DoClick;
+            button4.LostFocus += ButtonLostFocus;
+            ThreadState = true;
+            GetControls1(this);
+        }
+
+        private void ButtonLostFocus(object sender, EventArgs e)
+        {
+            pictureBox_Motor.Image = Properties.Resources.RedLight;
+            remote = false;
+            timer1.Interval = 500;
+        }
+
+        private void trackBar_Scroll(object sender, EventArgs e)
+        {
+            Motor_Left_Target = trackBar_Left.Value;
+            Motor_Right_Target = trackBar_Right.Value;
+            Motor_Lift_Target = trackBar_Lift.Value;
+            Motor_Spin_Target = trackBar_Spin.Value;
+            LeftMotorValue.Text = trackBar_Left.Value.ToString();
+            RightMotorValue.Text = trackBar_Right.Value.ToString();
+            LiftMotorValue.Text = trackBar_Lift.Value.ToString();
+            SpinMotorValue.Text = trackBar_Spin.Value.ToString();
+        }
+
+        /// <summary>
+        /// 电机速度逐步逼近目标，每次最多变化10；direct为true时直接到目标
+        /// </summary>
+        private int SpeedCalculate(int target, int current, bool direct)
+        {
+            if (direct) return target;
+            if (target > current) return Math.Min(target, current + 10);
+            return Math.Max(target, current - 10);
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            User agv = CC.userList.Find(user => user.ClientIP == comboBox1.Text);
+            if (agv == null) return;
+            if (remote)
+            {
+                MotorRemote_New(agv);
+            }
+            else
+            {
+                Motor_Left_Current = SpeedCalculate(Motor_Left_Target, Motor_Left_Current, false);
+                Motor_Right_Current = SpeedCalculate(Motor_Right_Target, Motor_Right_Current, false);
+                Motor_Lift_Current = SpeedCalculate(Motor_Lift_Target, Motor_Lift_Current, false);
+                Motor_Spin_Current = SpeedCalculate(Motor_Spin_Target, Motor_Spin_Current, false);
+                CarOrder.CMD_motorCtrl(agv, new JArray(Motor_Left_Current, Motor_Right_Current, Motor_Lift_Current, Motor_Spin_Current));
+                for (int i = 0; i < 16; i++)
+                {
+                    if (DoListState[i] != agv.DO[i]) CarOrder.CMD_SetDo(agv, i + 1, DoListState[i]);
+                }
+                if (MyRefresh == 0)
+                {
+                    //进入测试模式并设置灯光颜色
+                    JObject j1 = new JObject();
+                    j1.Add("led1", new JArray(led1_RGB[0], led1_RGB[1], led1_RGB[2]));
+                    j1.Add("led2", new JArray(led2_RGB[0], led2_RGB[1], led2_RGB[2]));
+                    j1.Add("led3", new JArray(led3_RGB[0], led3_RGB[1], led3_RGB[2]));
+                    j1.Add("led4", new JArray(led4_RGB[0], led4_RGB[1], led4_RGB[2]));
+                    CC.SendJson(j1.ToString(), CmdType.CMD_testMode, agv);
+                    MyRefresh = 1;
+                }
+            }
+            if (agv.ReadTestHeat)
+            {
+                for (int i = 0; i < 16; i++) UpdatePictureBox_DO(i, agv.DO[i]);
+                agv.ReadTestHeat = false;
+            }
+        }
+
         /// <summary>
         /// 显示DO状态
         /// </summary>
@@ -306,9 +416,8 @@ namespace AgvServer
         }
         private void button6_Click(object sender, EventArgs e)
         {
-            // The line speed may be a decimal, but the angle speed is parsed as a whole number.
             MaxLineSpeed = Convert.ToDouble(textBox_MootrSpeed.Text);
-            MaxAngleSpeed = Convert.ToInt32(textBox_MaxAngleSpeed.Text);
+            MaxAngleSpeed = Convert.ToDouble(textBox_MaxAngleSpeed.Text);
         }
 
         private void TestMode_Load(object sender, EventArgs e)

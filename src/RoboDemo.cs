@@ -108,29 +108,8 @@ namespace AgvServer
         public void UpdatetoolTextBox(string param1) { richTextBox3.Text = param1; }
         public void UpdateTextBox(string format, params object[] args)
         {
-            // The flag stays set until the top line has been read back in the finally block, so
-            // scroll events raised by the text replacement are ignored.
-            _updatingRichTextBox1 = true;
-            try
-            {
-                int currentTop = _richTextBox1TopLine;
-                // Setting Text scrolls the box back to the top, so the saved top line is taken
-                // first and restored afterwards.
-                richTextBox1.Text = format;
-                // 强制调整视口位置
-                SetRichTextBox1TopLine(currentTop);
-            }
-            finally
-            {
-                // Runs even if the restore throws, so the saved top line and the flag always match
-                // the control again.
-                _richTextBox1TopLine = SendMessage(
-                    richTextBox1.Handle,
-                    EM_GETFIRSTVISIBLELINE,
-                    0, 0
-                );
-                _updatingRichTextBox1 = false;
-            }
+            MyInvoke myinvoke = new MyInvoke(UpdatetoolTextBox);
+            this.BeginInvoke(myinvoke, new object[] { format });
         }
         /// <summary>
         /// Returns one "code : name" line for each entry, for example 37 gives "37 :
@@ -250,7 +229,7 @@ namespace AgvServer
             }
         }
         /// <summary>
-        /// Same top-line preservation as UpdateTextBox; both write into richTextBox1.
+        /// Replaces the heartbeat text and keeps the top line the user scrolled to.
         /// </summary>
         public void UpdatetoolTextBox_HearBate(string param1)
         {
@@ -514,8 +493,8 @@ namespace AgvServer
             // Log folders are created before ReadFileName, which zips and prunes every folder
             // below Log.
             FileIsExist("Log");
-            FileIsExist("Log\\RX");
-            FileIsExist("Log\\TX");
+            FileIsExist("Log/RX");
+            FileIsExist("Log/TX");
             ReadFileName("Log");
         }
 
@@ -788,7 +767,7 @@ namespace AgvServer
                     string extension = file.ToString().Substring(file.ToString().Length - 3);
                     if (extension == "log")
                     {
-                        ReadNeedZip.Add(filesPath + "\\" + file.ToString());
+                        ReadNeedZip.Add(filesPath + "/" + file.ToString());
                     }
                 }
             }

@@ -723,7 +723,7 @@ namespace AgvServer
                     UInt16 CmdId;
                     CmdId = (UInt16)((tempMessage[10] << 8) | (tempMessage[11]));
 
-                    Log.Writrlog(string.Format("Log\\RX\\{0}_{1}.log", DateTime.Now.ToString("yyyy-MM--dd"), this.ClientIP), MyParameter.ToString());
+                    Log.Writrlog(string.Format("Log/RX/{0}_{1}.log", DateTime.Now.ToString("yyyy-MM--dd"), this.ClientIP), MyParameter.ToString());
                     try
                     {
                         switch (CmdId)
