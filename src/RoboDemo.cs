@@ -767,7 +767,7 @@ namespace AgvServer
                     string extension = file.ToString().Substring(file.ToString().Length - 3);
                     if (extension == "log")
                     {
-                        ReadNeedZip.Add(filesPath + "/" + file.ToString());
+                        ReadNeedZip.Add(filesPath + "/" + file.Name);
                     }
                 }
             }
