@@ -53,9 +53,7 @@ namespace AgvServer
 
         private void ButtonLostFocus(object sender, EventArgs e)
         {
-            pictureBox_Motor.Image = Properties.Resources.RedLight;
-            remote = false;
-            timer1.Interval = 500;
+            button4_Leave(sender, e);
         }
 
         private void trackBar_Scroll(object sender, EventArgs e)
