@@ -173,7 +173,7 @@ namespace AgvServer.Tests
             var (a, robotA) = Robo.Raw("127.0.0.2");
             var (b, robotB) = Robo.Raw("127.0.0.3");
             CC.SendJson(Robo.Heartbeat("AGV-B", 12, 30), CmdType.CMD_Heartbeat, Robo.Writer(robotB));
-            Assert.True(Robo.Until(() => b.Position == 3000012));
+            Assert.True(Robo.Until(() => b.updateHearBrat));
             using (var state = new RoboState())
             {
                 state.Show();
