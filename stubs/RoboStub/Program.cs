@@ -97,7 +97,7 @@ bool Run(Link link)
             byte head = link.ReadByte();
             if (head == 0xFC)
             {
-                Console.WriteLine("switch frame: " + Convert.ToHexString(link.ReadFc(head)));
+                Console.WriteLine("switch frame: " + Convert.ToHexString(link.ReadFc(head, 1)));
                 continue;
             }
             if (head != 0xCE) continue;   // keepalive bytes and the like
@@ -253,16 +253,16 @@ class Link(NetworkStream stream)
 
     public void ReadExactly(byte[] buffer, int offset, int count) => stream.ReadExactly(buffer, offset, count);
 
-    // Reads the rest of an FC frame whose first byte is head.
-    public byte[] ReadFc(byte head)
+    // Reads the rest of an FC frame whose first byte is head. The bootloader's frames give their length
+    // in two bytes (big-endian), the environment switch frame in one.
+    public byte[] ReadFc(byte head, int lengthBytes = 2)
     {
-        byte[] len = new byte[2];
-        ReadExactly(len, 0, 2);
-        byte[] frame = new byte[Math.Max(len[0] << 8 | len[1], 3)];
+        byte[] len = new byte[lengthBytes];
+        ReadExactly(len, 0, lengthBytes);
+        byte[] frame = new byte[Math.Max(lengthBytes == 2 ? len[0] << 8 | len[1] : len[0], 1 + lengthBytes)];
         frame[0] = head;
-        frame[1] = len[0];
-        frame[2] = len[1];
-        ReadExactly(frame, 3, frame.Length - 3);
+        len.CopyTo(frame, 1);
+        ReadExactly(frame, 1 + lengthBytes, frame.Length - 1 - lengthBytes);
         return frame;
     }
 
