@@ -23,7 +23,7 @@ namespace AgvServer
 
             }catch (Exception){
             }finally{
-                if (CC.LogState == true)
+                if (LogWriteLock.IsWriteLockHeld)
                     LogWriteLock.ExitWriteLock();
             }
         }

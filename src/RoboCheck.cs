@@ -217,8 +217,8 @@ namespace AgvServer
             try
             {
                 // Each value must parse as a number from 0 to 255, or Convert.ToByte throws. The
-                // catch then leaves the colours already assigned in place and skips resetting
-                // MyRefresh.
+                // catch then shows an error, leaves the colours already assigned in place and
+                // skips resetting MyRefresh.
                 led1_RGB[0] = Convert.ToByte(textBox_Led1_R.Text);
                 led1_RGB[1] = Convert.ToByte(textBox_Led1_G.Text);
                 led1_RGB[2] = Convert.ToByte(textBox_Led1_B.Text);
@@ -236,7 +236,7 @@ namespace AgvServer
             }
             catch
             {
-                
+                MessageBox.Show(CC.MyTextLanguage == "Chinese" ? "颜色输入错误" : "Colour input error");
             }
         }
 

@@ -364,7 +364,8 @@ namespace AgvServer
             {
                 if (!UpdateFlag && DateTime.Now - UpdateTime > TimeSpan.FromSeconds(5))
                 {
-                    开始监听ToolStripMenuItem_Click(this, EventArgs.Empty);
+                    // A listener started by hand meanwhile is taken over, not started twice.
+                    if (ToolStripMenuItem_Connect.Enabled) 开始监听ToolStripMenuItem_Click(this, EventArgs.Empty);
                     UpdateFlag = true;
                     UpdateTime = DateTime.Now;
                 }

@@ -576,6 +576,7 @@ namespace AgvServer
                             FC_Head = false;
                             FC_Head_ByteList.Clear();
                             headerCount = 0;
+                            continue;
                         }
                         headerCount++;
                         FC_Head_ByteList.Add(Rx_instant);
@@ -585,6 +586,12 @@ namespace AgvServer
                         headerCount++;
                         FC_Head_ByteList.Add(Rx_instant);
                         _RX_MessageTextLength = (int)((FC_Head_ByteList[1] << 8) | (FC_Head_ByteList[2]));
+                        if (_RX_MessageTextLength <= FC_Head_ByteList.Count)
+                        {
+                            FC_Head = false;
+                            FC_Head_ByteList.Clear();
+                            headerCount = 0;
+                        }
                     }
                     else
                     {

@@ -189,15 +189,20 @@ namespace AgvServer.Tests
             demo.Show();
             Robo.Get<System.Windows.Forms.Timer>(demo, "timer1").Enabled = false;
             Robo.Click(demo, "fanfuchonglianToolStripMenuItem_Click");
-            Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-4));
-            Robo.Click(demo, "timer1_Tick");
-            Assert.False(Listening());
-            Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-6));
-            Robo.Click(demo, "timer1_Tick");
-            Assert.True(Listening());
-            Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-56));
-            Robo.Click(demo, "timer1_Tick");
-            Assert.False(Listening());
+            // The second round is connected by hand during the pause: the cycle takes that listener and stops it after 55 s.
+            foreach (bool byHand in new[] { false, true })
+            {
+                if (byHand) Robo.Click(demo, "开始监听ToolStripMenuItem_Click");
+                Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-4));
+                Robo.Click(demo, "timer1_Tick");
+                Assert.Equal(byHand, Listening());
+                Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-6));
+                Robo.Click(demo, "timer1_Tick");
+                Assert.True(Listening());
+                Robo.Set(demo, "UpdateTime", DateTime.Now.AddSeconds(-56));
+                Robo.Click(demo, "timer1_Tick");
+                Assert.False(Listening());
+            }
         }
 
         [Fact]

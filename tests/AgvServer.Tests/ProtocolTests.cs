@@ -39,6 +39,14 @@ namespace AgvServer.Tests
             Assert.Equal(new JArray(37), server.Errors);
             Assert.NotEmpty(Directory.GetFiles("Log/RX", "*_127.0.0.1.log"));
 
+            // A stray 0xFC that starts no firmware frame, or one whose length is too short, loses no frame after it.
+            foreach (byte[] noise in new[] { new byte[] { 0xFC, 0x05 }, new byte[] { 0xFC, 0x00, 0x02 } })
+            {
+                robot.bw.Write(noise);
+                CC.SendJson(Robo.Heartbeat("AGV-0" + noise.Length, 12, 30), CmdType.CMD_Heartbeat, robot);
+                Assert.True(Robo.Until(() => server.deviceSN == "AGV-0" + noise.Length));
+            }
+
             CC.SendJson("{}", CmdType.CMD_Register_Sync, robot);
             Assert.True(Robo.Until(() => robot.ReplyCmd == CmdType.CMD_Register_Sync_Done));
         }
